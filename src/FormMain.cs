@@ -170,6 +170,15 @@ namespace ClassLibrary
 		}
 		#endregion
 
+		/// <summary>
+		/// The main entry point for the application.
+		/// </summary>
+		[STAThread]
+		static void Main()
+		{
+			Application.Run(new FormMain());
+		}
+
 		#region "User_Form Events"
 		private void FormMain_Load(object sender, System.EventArgs e)
 		{

@@ -956,10 +956,10 @@ namespace ClassLibrary
 			else
 				_ItemFile.User_UserType = null;
 			
-            // New items are always saved unshared, whatever checkBoxShared shows.
+            // Only new items show checkBoxShared, and they take its value.
             if (_isNew==true)
             {	
-                _ItemFile.User_Shared =false;
+                _ItemFile.User_Shared =checkBoxShared.Checked;
             }
             
 			this.Close();
@@ -1073,7 +1073,8 @@ namespace ClassLibrary
 
 		private void checkBox1_CheckedChanged(object sender, System.EventArgs e)
 		{
-
+			// The type applies to code items only.
+			comboBoxType.Enabled = checkBox1.Checked;
 		}
 		
 		private void pictureBoxIconChange_Click(object sender, System.EventArgs e)

@@ -3,8 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using ClassLibrary.Forms.MacroFileSearch;
-using ClassLibrary.Crypto;
+using ClassLibrary.Cryptography;
 
 namespace ClassLibrary.Database
 {

@@ -102,7 +102,7 @@ namespace ClassLibrary.Database
 
 
         /// <summary>
-        /// Replaces any code field holding "Not included" with encrypted placeholder RTF and sets
+        /// Replaces any code field holding "Not included" with placeholder RTF (encrypted in DATA only) and sets
         /// the same author details on every row.
         /// </summary>
         public void USER_ChangeData()
@@ -155,13 +155,12 @@ namespace ClassLibrary.Database
                             data;
                     }
 
-                    // The code fields are read unencrypted but the replacement is written
-                    // encrypted, unlike what USER_GetItemFile expects for them.
+                    // The code fields are stored as plain RTF, so their replacement is written
+                    // plain too; only DATA is encrypted.
                     if (sCodeJavaScript.IndexOf("Not included") > -1)
                     {
 
-                        sCodeJavaScript = myCryp.Encrypt(
-                            "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1033{\\fonttbl{\\f0\\fnil\\fprq1\\fcharset0 Courier New;}}{\\colortbl ;\\red255\\green0\\blue0;}\\viewkind4\\uc1\\pard\\cf1\\f0\\fs20 Copy your code here !\\par\\par}");
+                        sCodeJavaScript = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1033{\\fonttbl{\\f0\\fnil\\fprq1\\fcharset0 Courier New;}}{\\colortbl ;\\red255\\green0\\blue0;}\\viewkind4\\uc1\\pard\\cf1\\f0\\fs20 Copy your code here !\\par\\par}";
 
 
                         ds.Tables[0].Rows[irow][TableFieldsEnum.CodeJavaScript.ToString()] =
@@ -170,8 +169,7 @@ namespace ClassLibrary.Database
 
                     if (sCodeOther.IndexOf("Not included") > -1)
                     {
-                        sCodeOther = myCryp.Encrypt(
-                            "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1033{\\fonttbl{\\f0\\fnil\\fprq1\\fcharset0 Courier New;}}{\\colortbl ;\\red255\\green0\\blue0;}\\viewkind4\\uc1\\pard\\cf1\\f0\\fs20 Copy your code here !\\par\\par}");
+                        sCodeOther = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1033{\\fonttbl{\\f0\\fnil\\fprq1\\fcharset0 Courier New;}}{\\colortbl ;\\red255\\green0\\blue0;}\\viewkind4\\uc1\\pard\\cf1\\f0\\fs20 Copy your code here !\\par\\par}";
 
 
 
@@ -182,8 +180,7 @@ namespace ClassLibrary.Database
                     if (sCodeVB.IndexOf("Not included") > -1)
                     {
 
-                        sCodeVB = myCryp.Encrypt(
-                            "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1033{\\fonttbl{\\f0\\fnil\\fprq1\\fcharset0 Courier New;}}{\\colortbl ;\\red255\\green0\\blue0;}\\viewkind4\\uc1\\pard\\cf1\\f0\\fs20 Copy your code here !\\par\\par}");
+                        sCodeVB = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1033{\\fonttbl{\\f0\\fnil\\fprq1\\fcharset0 Courier New;}}{\\colortbl ;\\red255\\green0\\blue0;}\\viewkind4\\uc1\\pard\\cf1\\f0\\fs20 Copy your code here !\\par\\par}";
 
                         ds.Tables[0].Rows[irow][TableFieldsEnum.CodeVB.ToString()] =
                             sCodeVB;
@@ -317,6 +314,8 @@ namespace ClassLibrary.Database
                             if (sCodeJavaScript.Length > 10)
                             {
                                 sCodeJavaScript = myCryp.Decrypt(sCodeJavaScript);
+                                ds.Tables[0].Rows[irow][TableFieldsEnum.CodeJavaScript.ToString()] =
+                                    sCodeJavaScript;
                             }
                         }
                         catch { }// dont change anything..

@@ -4,7 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ClassLibrary.Objects;
-using ClassLibrary.DataBase;
+using ClassLibrary.Database;
+using ClassLibrary.Logic.Files;
 using ClassLibrary.Facade.Controls;
 
 namespace ClassLibrary.Facade.Controls
@@ -756,7 +757,8 @@ namespace ClassLibrary.Facade.Controls
 			{
 				this.Cursor = Cursors.WaitCursor;
 
-                string sTextRtf = this.selectedRichTextBox.Rtf;
+                // Some RTF writers put a tab as the character itself; it is read as \tab here.
+                string sTextRtf = this.selectedRichTextBox.Rtf.Replace("\t", Remove + " ");
 
                 bool changed = false;
                 // Split breaks on both CR and LF, so a CRLF pair yields an empty piece between
@@ -775,9 +777,9 @@ namespace ClassLibrary.Facade.Controls
                         sFileTemp = sLine.Substring(0, n) + sLine.Substring(n + 4, sLine.Length - 4 - n);
                         changed = true;
                     }
-                    // Pieces are concatenated with no separator, so the line breaks removed by
-                    // Split are not put back.
-                    sFile = sFile + sFileTemp;
+                    // Each piece gets its line break back, so a control word at the end of a line
+                    // does not run into the text of the next.
+                    sFile = sFile + sFileTemp + "\n";
                 }
 
                 // The Rtf is reassigned only when something was removed, so an unchanged box keeps
@@ -899,7 +901,7 @@ namespace ClassLibrary.Facade.Controls
                 string cur = this.axWebBrowser1.LocationURL;
                 if (cur == null || cur.Equals(""))
                 {
-                    cur = Contants.APP_WEB_HOME;
+                    cur = ClassContants.APP_WEB_HOME;
                     this.axWebBrowser1.Navigate(cur);
                 }
                 this.axWebBrowser1.Visible = true;
@@ -979,22 +981,25 @@ namespace ClassLibrary.Facade.Controls
             {
                 // Unregistered users cannot keep a selection: every change collapses it to the
                 // start, and the notice is shown only on the first time.
-                if (!ClassContants.LICENSE_REGISTRED)
+                if (!ClassContants.LICENSE_REGISTRED && !collapsing)
                 {
+                    collapsing = true;
                     if (sohwMess == 0)
                     {
                         MessageBox.Show("Sorry, only for full user, to registre your software go to: www.codetools.example");
                     }
-                    // Select(0, 0) raises SelectionChanged again, which is why the counter, not
-                    // the message box, gates the notice.
+                    // Select(0, 0) raises SelectionChanged again, even when nothing was
+                    // selected, so collapsing stops the handler from running inside itself.
                     this.selectedRichTextBox.Select(0, 0);
                     sohwMess = sohwMess + 1;
+                    collapsing = false;
                 }
             }
             catch (Exception ex) { MessageBox.Show(ex.Message.ToString()); }
 		}
 		int findstart = 0;
 		private int sohwMess = 0;
+		private bool collapsing = false;
 
 		private void textBoxFind_MouseDown(object sender, MouseEventArgs e)
 		{

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ClassLibrary.Logic.Files;
-using ClassLibrary.Facade.UiJava;
 
 namespace ClassLibrary.Facade.Controls
 {
