@@ -176,7 +176,15 @@ namespace ClassLibrary
 		[STAThread]
 		static void Main()
 		{
-			Application.Run(new FormMain());
+			try
+			{
+				Application.Run(new FormMain());
+			}
+			catch(ObjectDisposedException)
+			{
+				// Cancelling the choice of a database at the start ends the program before its
+				// window is shown.
+			}
 		}
 
 		#region "User_Form Events"
