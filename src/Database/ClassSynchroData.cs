@@ -13,7 +13,7 @@ namespace ClassLibrary.Database
         private static SqlDataAdapter dest = new SqlDataAdapter();
         private static SqlConnection conn;
         private static SqlCommandBuilder custCB;
-        private static string servername = "203.0.113.10";
+        private static string servername = RegistrySettings.USER_GetSetting("Synchro Server Name", "203.0.113.10");
         private static string databasename = "ClassLibrary";
         private static string username = "sa";
         private static string userpassword = "<PASSWORD>";
@@ -105,7 +105,7 @@ namespace ClassLibrary.Database
                 myitem.User_guid = result[0][TableFieldsEnum.GuidToS.ToString()].ToString();
                 myitem.User_iscode = Convert.ToBoolean(result[0][TableFieldsEnum.IsCode.ToString()]);
                 myitem.User_path = result[0][TableFieldsEnum.Path.ToString()].ToString();
-                myitem.User_name = myCryp.Decrypt(result[0][TableFieldsEnum.Name.ToString()].ToString());
+                myitem.User_name = result[0][TableFieldsEnum.Name.ToString()].ToString();
                 myitem.User_data = myCryp.Decrypt(result[0][TableFieldsEnum.DATA.ToString()].ToString());
                 myitem.User_Description = myCryp.Decrypt(result[0][TableFieldsEnum.Description.ToString()].ToString());
                 myitem.User_notes = result[0][TableFieldsEnum.Notes.ToString()].ToString();
