@@ -59,10 +59,7 @@ namespace ClassLibrary.Tests
 			Assert.Equal(false, Stored("SELECT Activo FROM F_SOURCE_CODES WHERE GuidToS='" + guid + "'"));
 			Assert.Empty(new ClassSynchroData().beginExportData(status));
 
-			string other = Path.Combine(folder, "other");
-			Directory.CreateDirectory(other);
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "System.devp.dllsys"), Path.Combine(other, "System.devp.dllsys"));
-			Directory.SetCurrentDirectory(other);
+			WorkIn(Path.Combine(folder, "other"));
 			ClassSynchroData synchro = new ClassSynchroData();
 			synchro.SynchroData(synchro.beginImportData(status));
 			ItemFile imported = new DataBaseProcess().USER_GetItemFile(guid);

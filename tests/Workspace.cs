@@ -32,10 +32,18 @@ namespace ClassLibrary.Tests
 		{
 			Registry.CurrentUser.DeleteSubKeyTree(@"Software\ClassLibrary", false);
 			folder = Path.Combine(Path.GetTempPath(), "classlibrary-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(folder);
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "System.devp.dllsys"), Path.Combine(folder, "System.devp.dllsys"));
 			oldFolder = Directory.GetCurrentDirectory();
-			Directory.SetCurrentDirectory(folder);
+			WorkIn(folder);
+		}
+
+		/// <summary>
+		/// Makes the folder, copies the shipped database into it and works from there.
+		/// </summary>
+		protected static void WorkIn(string path)
+		{
+			Directory.CreateDirectory(path);
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "System.devp.dllsys"), Path.Combine(path, "System.devp.dllsys"));
+			Directory.SetCurrentDirectory(path);
 		}
 
 		public void Dispose()
