@@ -39,6 +39,7 @@ namespace ClassLibrary
 
 		public static string TestServer(string servername,string autentication,string databasename, string username, string userpassword)
 		{
+			SqlConnection conn = null;
 			try
 			{
 				string stringcnn="";
@@ -51,7 +52,7 @@ namespace ClassLibrary
 				else
 					stringcnn = "Data Source="+servername+";initial catalog="+databasename+";Integrated Security=SSPI";
 				string sql = "SELECT ID, IDPather, Author,AuthorEmail,AuthorCopyright, GuidToS ,Description,UserType, Name, Path, Notes, F_Alta,DateLastModified, Activo, IsCode, Data,CodeVB,"+"\t"+"CodeJavaScript,"+"\t"+"CodeOther, Icon from F_SOURCE_CODES";
-				SqlConnection conn= new SqlConnection(stringcnn);
+				conn= new SqlConnection(stringcnn);
 				conn.Open();
 				dest = new SqlDataAdapter();
 				dest.SelectCommand = new SqlCommand(sql,conn);
@@ -61,6 +62,11 @@ namespace ClassLibrary
 			}
 			catch(Exception ge){ 
 				return ge.Message;
+			}
+			finally
+			{
+				if (conn != null)
+					conn.Close();
 			}
 		}
 
@@ -83,7 +89,7 @@ namespace ClassLibrary
 				if(autentication == "SQL")
 				{
 					username=RegistrySettings.USER_GetSetting("User Name","");
-					userpassword=RegistrySettings.USER_GetSetting("Password Name","");
+					userpassword=RegistrySettings.USER_GetProtectedSetting("Password Name","");
 
 					stringcnn = "User=" + username + ";pwd=" + userpassword + ";data source=" + servername + ";persist security info=False;initial catalog=" + databasename;
 				}
@@ -150,6 +156,16 @@ namespace ClassLibrary
 					"  [IsCode] [bit] NULL ,"+
 					"  [Data] [ntext] COLLATE SQL_Latin1_General_CP1_CI_AS NULL ,"+
 					"  [Icon] [numeric](38, 0) NULL ,"+
+					"  [Author] [ntext] COLLATE SQL_Latin1_General_CP1_CI_AS NULL ,"+
+					"  [AuthorEmail] [ntext] COLLATE SQL_Latin1_General_CP1_CI_AS NULL ,"+
+					"  [AuthorCopyright] [ntext] COLLATE SQL_Latin1_General_CP1_CI_AS NULL ,"+
+					"  [GuidToS] [nvarchar] (50) COLLATE SQL_Latin1_General_CP1_CI_AS NULL DEFAULT (newid()) ,"+
+					"  [Description] [ntext] COLLATE SQL_Latin1_General_CP1_CI_AS NULL ,"+
+					"  [UserType] [nvarchar] (50) COLLATE SQL_Latin1_General_CP1_CI_AS NULL ,"+
+					"  [DateLastModified] [datetime] NULL DEFAULT (getdate()) ,"+
+					"  [CodeVB] [ntext] COLLATE SQL_Latin1_General_CP1_CI_AS NULL ,"+
+					"  [CodeJavaScript] [ntext] COLLATE SQL_Latin1_General_CP1_CI_AS NULL ,"+
+					"  [CodeOther] [ntext] COLLATE SQL_Latin1_General_CP1_CI_AS NULL ,"+
 					"  CONSTRAINT [PK_newtable2] PRIMARY KEY  NONCLUSTERED"+
 					" ("+ 
 					"[ID]"+
@@ -199,19 +215,22 @@ namespace ClassLibrary
 
 		private static void USER_RunDirectQuery(string sql,string stringcnn)
 		{
+			SqlConnection thecnn = new SqlConnection(stringcnn);
 			try
 			{
 				
 
-				SqlConnection thecnn = new SqlConnection(stringcnn); 
 				SqlCommand thecomd = new SqlCommand(sql,thecnn);
 				thecomd.Connection.Open();
 				thecomd.ExecuteNonQuery();
-				thecnn.Close();
 
 			}
 			catch(Exception ge){ 
 				throw(ge);
+			}
+			finally
+			{
+				thecnn.Close();
 			}
 		}
 

@@ -168,11 +168,12 @@ namespace ClassLibrary
             {
 
 
-                // Quotes in the path are doubled so the filter below parses; the doubled form is
-                // also what gets stored in Path.
-                if (myItemFile.User_path.IndexOf("'") > -1)
+                // Quotes in the path are doubled so the filter below parses; Path stores the
+                // path as given.
+                string sPath = myItemFile.User_path;
+                if (sPath.IndexOf("'") > -1)
                 {
-                    myItemFile.User_path = myItemFile.User_path.Replace("'", "''");
+                    sPath = sPath.Replace("'", "''");
                 }
 
 
@@ -180,7 +181,7 @@ namespace ClassLibrary
                 ds.Tables[0].Select(" " +
                      TableFieldsEnum.Path.ToString()
                      + " = '" +
-                     myItemFile.User_path + "'");
+                     sPath + "'");
 
                 // The new row is filled field by field; the ID column is left for the store to
                 // assign.
@@ -650,6 +651,7 @@ namespace ClassLibrary
                 indexOf = sdata.IndexOf(textToFind, 0, sdata.Length);
 
             }
+            myBox.Dispose();
 
             if (indexOf != -1)
             {

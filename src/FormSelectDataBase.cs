@@ -325,7 +325,7 @@ namespace ClassLibrary
                         // 
                         // FormSelectDataBase
                         // 
-                        this.AcceptButton = this.buttonCancel;
+                        this.AcceptButton = this.buttonOK;
                         this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
                         this.CancelButton = this.buttonCancel;
                         this.ClientSize = new System.Drawing.Size(618, 328);
@@ -384,9 +384,10 @@ namespace ClassLibrary
 								// read back.
 								string astet = RegistrySettings.USER_GetSetting("Autentication","");
 								// Cleared first so a stored "NT" or missing value means Windows
-								// login; this also fires checkBoxWMod_CheckedChanged, which
-								// disables panelUser.
+								// login; checkBoxWMod_CheckedChanged fires only when the box was
+								// checked, so panelUser is disabled here too.
 								checkBoxWMod.Checked = false;
+								panelUser.Enabled = false;
 								if (astet=="SQL")
 								{
 										checkBoxWMod.Checked = true;
@@ -394,7 +395,7 @@ namespace ClassLibrary
 										// Windows login the boxes keep their designer defaults
 										// ("sa" and empty).
 										textBoxUser.Text = RegistrySettings.USER_GetSetting("User Name","");
-										textBoxPass.Text = RegistrySettings.USER_GetSetting("Password Name","");
+										textBoxPass.Text = RegistrySettings.USER_GetProtectedSetting("Password Name","");
 								}
 						} else
 						{
@@ -432,8 +433,9 @@ namespace ClassLibrary
 								textBoxFilename.Text = openFile1.FileName.ToString();
 						}
 						// Reset clears the dialog's settings once FileName has already been
-						// copied; the dialog itself is not disposed here.
+						// copied, and the dialog is then disposed.
 						openFile1.Reset();
+						openFile1.Dispose();
 				}
 				
 				// Status code of the dialog
@@ -458,7 +460,7 @@ namespace ClassLibrary
 								{
 										RegistrySettings.USER_CreateSetting("Autentication","SQL");
 										RegistrySettings.USER_CreateSetting("User Name",textBoxUser.Text);
-										RegistrySettings.USER_CreateSetting("Password Name",textBoxPass.Text);
+										RegistrySettings.USER_CreateProtectedSetting("Password Name",textBoxPass.Text);
 								} else
 								{
 										RegistrySettings.USER_CreateSetting("Autentication","NT");

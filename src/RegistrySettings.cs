@@ -1,3 +1,6 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
 using Microsoft.Win32;
 
 namespace ClassLibrary
@@ -24,6 +27,28 @@ namespace ClassLibrary
 			{
 				key.SetValue(name, value);
 			}
+		}
+
+		/// <summary>
+		/// A secret setting, kept protected for the current user (DPAPI); a value stored plain by an
+		/// earlier version is read as it is.
+		/// </summary>
+		public static string USER_GetProtectedSetting(string name, string defaultValue)
+		{
+			string value = USER_GetSetting(name, null);
+			if (value == null)
+				return defaultValue;
+			try
+			{
+				return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser));
+			}
+			catch (FormatException) { return value; }
+			catch (CryptographicException) { return value; }
+		}
+
+		public static void USER_CreateProtectedSetting(string name, string value)
+		{
+			USER_CreateSetting(name, Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(value), null, DataProtectionScope.CurrentUser)));
 		}
 	}
 }

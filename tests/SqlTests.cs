@@ -30,12 +30,23 @@ namespace ClassLibrary.Tests
 		[Fact]
 		public void ItemsAreAddedReadAndDeletedOnTheServer()
 		{
-			RegistrySettings.USER_CreateSetting("Provider Name", "SQL");
-			RegistrySettings.USER_CreateSetting("Server Name", "localhost");
-			RegistrySettings.USER_CreateSetting("Database SQL Name", "ClassLibrary");
-			RegistrySettings.USER_CreateSetting("Autentication", "SQL");
-			RegistrySettings.USER_CreateSetting("User Name", "sa");
-			RegistrySettings.USER_CreateSetting("Password Name", Password);
+			using (FormSelectDataBase dialog = new FormSelectDataBase())
+			{
+				dialog.Show();
+				Field<RadioButton>(dialog, "radioButtonProviderSQL").Checked = true;
+				Field<TextBox>(dialog, "textBoxServer").Text = "localhost";
+				Field<CheckBox>(dialog, "checkBoxWMod").Checked = true;
+				Field<TextBox>(dialog, "textBoxPass").Text = Password;
+				Assert.Equal(new[] { " Connection OK " }, Answer(DialogResult.OK, () => Call(dialog, "buttonTest_Click", null, EventArgs.Empty)));
+				Field<Button>(dialog, "buttonOK").PerformClick();
+			}
+			// The password is not kept as plain text, and the dialog reads it back.
+			Assert.DoesNotContain(Password, RegistrySettings.USER_GetSetting("Password Name", ""));
+			using (FormSelectDataBase dialog = new FormSelectDataBase())
+			{
+				dialog.Show();
+				Assert.Equal(Password, Field<TextBox>(dialog, "textBoxPass").Text);
+			}
 
 			Assert.Equal("Class Explorer", new DataBaseProcess().USER_GetTree().Text);
 			string name = "Sql " + Guid.NewGuid().ToString("N").Substring(0, 8);
