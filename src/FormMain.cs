@@ -220,8 +220,9 @@ namespace ClassLibrary
 				if(formresult==DialogResult.OK)
 				{
 					// Recursive retry: it keeps looping until a database opens or the user cancels
-					// the selection dialog.
+					// the selection dialog, and the call that succeeds loads the tree.
 					LoadTreeData();
+					return;
 				}
 				else
 				{
@@ -229,8 +230,7 @@ namespace ClassLibrary
 					return;
 				}
 			}
-			// This step still runs after the recursive call or after Exit has been requested. The
-			// early return stops it only on the cancel path.
+			// Reached only when this call opened the database.
 			try
 			{
 				TreeNode TreeRoot=null;

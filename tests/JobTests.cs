@@ -53,6 +53,15 @@ namespace ClassLibrary.Tests
 				Assert.Equal(new[] { "ASP.NET Codes", "C# Codes", "Java Script Codes", "SQL Querys", "VB.NET Codes" }, Texts(root.Nodes));
 				Assert.Equal("Database: ClassLibrary.mdb", Field<StatusBar>(form, "statusBar1").Text);
 			}
+			// The tree control also works with nothing listening to its selection.
+			using (Form host = new Form())
+			{
+				UserControlMenuLeft alone = new UserControlMenuLeft();
+				host.Controls.Add(alone);
+				host.Show();
+				alone.User_LoadTreeViewData(new TreeNode("root") { Tag = "root" });
+				Assert.Equal("root", alone.User_Selected_Node.Text);
+			}
 		}
 
 		[Fact]
@@ -192,6 +201,26 @@ namespace ClassLibrary.Tests
 				Answer(DialogResult.OK, () => Tree(form).SelectedNode = vbFolder);
 				Assert.Single(Answer(DialogResult.Yes, () => Call(menu, "treeViewExplorer_DragDrop", Tree(form), null)));
 				Assert.Same(vbFolder, item.Parent);
+
+				// Nodes that cannot be dragged, and drags from outside the tree, move nothing.
+				Call(menu, "treeViewExplorer_ItemDrag", Tree(form), new ItemDragEventArgs(MouseButtons.Left, new TreeNode("untagged")));
+				Call(menu, "treeViewExplorer_ItemDrag", Tree(form), new ItemDragEventArgs(MouseButtons.Left, new TreeNode("locked") { Tag = "1" }));
+				TreeNode target = Tree(form).Nodes[0].Nodes[1];
+				System.Drawing.Point at = Tree(form).PointToScreen(new System.Drawing.Point(target.Bounds.X + 2, target.Bounds.Y + 2));
+				DragEventArgs drag = new DragEventArgs(new DataObject(""), 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.Move);
+				Call(menu, "treeViewExplorer_DragOver", Tree(form), drag);
+				Assert.Equal(DragDropEffects.None, drag.Effect);
+
+				// A hover that arrives while the save question is open asks nothing more.
+				int asked = 0;
+				menu.User_Event_TreeClickBeforeButtom += delegate
+				{
+					if (++asked == 1)
+						Call(menu, "treeViewExplorer_DragOver", Tree(form), drag);
+				};
+				menu.GetType().GetField("nodedrap", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(menu, item);
+				Call(menu, "treeViewExplorer_DragOver", Tree(form), drag);
+				Assert.Equal(1, asked);
 			}
 			Assert.Equal(5, new DataBaseProcess().USER_GetItemFile(guid).User_idpather);
 		}
@@ -225,9 +254,12 @@ namespace ClassLibrary.Tests
 		}
 
 		[Fact]
-		public void CodePanelToolsZoomAndKeepSelectAllAndPrintBehindTheLicence()
+		public void CodePanelToolsZoomFindAndKeepSelectAllAndPrintBehindTheLicence()
 		{
 			UserControlPanelCode code = new UserControlPanelCode();
+			Form host = new Form();
+			host.Controls.Add(code);
+			host.Show();
 			RichTextBox box = Field<RichTextBox>(code, "richTextBoxShowCode");
 			Label tool = new Label();
 			tool.Tag = "In";
@@ -242,6 +274,20 @@ namespace ClassLibrary.Tests
 				Assert.StartsWith("Sorry, only for full user", Answer(DialogResult.OK, () => Call(code, "labelMenu_Click", tool, EventArgs.Empty))[0]);
 			}
 			Assert.False(File.Exists(ClassContants.APP_PRINT_FILE));
+
+			// Find goes on from the last match, starts over after the last one, and starts at the
+			// top of another box.
+			tool.Tag = "Find";
+			Field<TextBox>(code, "textBoxFind").Text = "abc";
+			Action find = () => Call(code, "labelMenu_Click", tool, EventArgs.Empty);
+			Answer(DialogResult.OK, () => { box.Text = "abc one abc two"; find(); find(); });
+			Assert.Equal(new[] { "Not found!" }, Answer(DialogResult.OK, find));
+			Assert.DoesNotContain("Not found!", Answer(DialogResult.OK, find));
+			Answer(DialogResult.OK, find);
+			Field<RichTextBox>(code, "richTextBoxVB").Text = "abc";
+			Field<TabControl>(code, "tabControl1").SelectedIndex = 2;
+			Assert.DoesNotContain("Not found!", Answer(DialogResult.OK, find));
+			host.Dispose();
 		}
 
 		[Fact]

@@ -34,6 +34,7 @@ namespace ClassLibrary.Facade.Controls
 		private System.Windows.Forms.CheckBox checkBoxSearchName;
 		private bool isdrap = false;
 		private TreeNode nodedrap;
+		private int findOpenHeight;
 
 		public event ClickFindBottomEventHandler User_Event_FindClickButtom;
 		public event ClickTreeEventHandler User_Event_TreeClickButtom;
@@ -353,17 +354,18 @@ namespace ClassLibrary.Facade.Controls
 		#region Private_Methods
 		/// <summary>
 		/// When User_State is true the panel collapses to the title height (24). Otherwise it opens
-		/// to five times that (120). The state is flipped after resizing.
+		/// again to the height it had before collapsing. The state is flipped after resizing.
 		/// </summary>
 		private void userControlShowAndHidePanel2_User_Event_ClickButtom(object sender, System.EventArgs e)
 		{
 			if (userControlShowAndHidePanel2.User_State) 
 			{
+				findOpenHeight = panelFindAll.Size.Height;
 				panelFindAll.Size = new Size(panelFindTitle.Size.Width,panelFindTitle.Size.Height);
 			}
 			else
 			{
-				panelFindAll.Size = new Size(panelFindTitle.Size.Width,panelFindTitle.Size.Height * 5);
+				panelFindAll.Size = new Size(panelFindTitle.Size.Width,findOpenHeight);
 			}
 			userControlShowAndHidePanel2.User_State = !userControlShowAndHidePanel2.User_State;
 		}
@@ -372,13 +374,15 @@ namespace ClassLibrary.Facade.Controls
 		{
 			nodedrap = (TreeNode)e.Item;
 
-			// Nodes tagged "1" cannot be dragged. The drag carries an empty string, and the
-			// dragged node itself is kept in nodedrap for the other drag handlers.
-			if (nodedrap.Tag.ToString() !="1")
+			// Nodes without a Tag or tagged "1" cannot be dragged. The drag carries an empty
+			// string, and the dragged node itself is kept in nodedrap for the other drag handlers
+			// until the drag ends.
+			if (nodedrap.Tag != null && nodedrap.Tag.ToString() !="1")
 			{
 				// Set the drag node and initiate the DragDrop
 				treeViewExplorer.DoDragDrop("",DragDropEffects.Scroll|DragDropEffects.Move|DragDropEffects.Copy);
 			}
+			nodedrap = null;
 		}
 
 		private void treeViewExplorer_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
@@ -409,7 +413,7 @@ namespace ClassLibrary.Facade.Controls
 		/// <summary>
 		/// Works out the drop target under the mouse. A target is refused when it is empty space,
 		/// the dragged node itself, a sibling of the dragged node, or a node inside the dragged
-		/// node's own subtree.
+		/// node's own subtree; a drag that did not start from a node of this tree is refused.
 		/// </summary>
 		private void treeViewExplorer_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
 		{
@@ -417,7 +421,7 @@ namespace ClassLibrary.Facade.Controls
 			Point pos = treeViewExplorer.PointToClient(new Point(e.X,e.Y));
 			// Select the node at the mouse position
 			TreeNode targetNode = treeViewExplorer.GetNodeAt(pos);
-			if (targetNode == null || targetNode== nodedrap)
+			if (targetNode == null || nodedrap == null || targetNode== nodedrap)
 			{
 				e.Effect  = DragDropEffects.None;
 				return;
@@ -454,7 +458,10 @@ namespace ClassLibrary.Facade.Controls
 			e.Effect = DragDropEffects.Move;
 			// The drop handler uses SelectedNode as the new parent, so the target is selected
 			// while dragging. isdrap stays true during that selection so AfterSelect does not
-			// raise the tree click event for each hover.
+			// raise the tree click event for each hover, and a DragOver that arrives while the
+			// selection asks to save the item (Mono delivers it then) selects nothing.
+			if (isdrap)
+				return;
 			isdrap = true;
 			treeViewExplorer.SelectedNode = targetNode;
 			isdrap = false;
@@ -508,7 +515,7 @@ namespace ClassLibrary.Facade.Controls
 		private void treeViewExplorer_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
 			// Nodes without a Tag never raise the tree click event.
-			if (e.Node.Tag != null && !isdrap)
+			if (e.Node.Tag != null && !isdrap && User_Event_TreeClickButtom != null)
 			{
 				User_Event_TreeClickButtom(sender,e);
 			}
@@ -516,7 +523,8 @@ namespace ClassLibrary.Facade.Controls
 
 		private void treeViewExplorer_BeforeSelect(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)
 		{
-			User_Event_TreeClickBeforeButtom(sender,e);
+			if (User_Event_TreeClickBeforeButtom != null)
+				User_Event_TreeClickBeforeButtom(sender,e);
 		}
 
 		private void pictureBoxFind_Click(object sender, System.EventArgs e)

@@ -92,6 +92,7 @@ namespace ClassLibrary.Facade.Controls
         }
         public void User_SetData(ItemFile ItemData)
         {
+            this.findstart = 0;
             // All four boxes are filled before the tab is chosen, because the choice reads their
             // plain text.
             this.setTextToRichTextBox(this.richTextBoxShowCode, ItemData.User_data);
@@ -697,8 +698,11 @@ namespace ClassLibrary.Facade.Controls
 			{
 				string TextToFind = this.textBoxFind.Text;
 				
-				// Searching starts at findstart, which carries over between clicks and between
-				// tabs, so a repeated click finds the next match after the previous one.
+				// Searching starts at findstart, which carries over between clicks, so a repeated
+				// click finds the next match after the previous one; it starts over on another
+				// box, on new data and after the last match.
+				if (this.findstart > this.selectedRichTextBox.TextLength)
+					this.findstart = 0;
 				int res = this.selectedRichTextBox.Find(TextToFind, this.findstart, RichTextBoxFinds.None);
 				if(res >= 0)
 				{
@@ -709,6 +713,7 @@ namespace ClassLibrary.Facade.Controls
 					this.findstart = res + TextToFind.Length;
 					return;
 				}
+				this.findstart = 0;
 				MessageBox.Show("Not found!");
 			}
 		}
@@ -869,8 +874,7 @@ namespace ClassLibrary.Facade.Controls
                 // spaces.
                 System.Diagnostics.Process.Start("wordpad.exe", forbid + ClassContants.APP_PRINT_FILE + forbid);
             }
-            catch
-            { }
+            catch (Exception ex) { MessageBox.Show(ex.Message.ToString()); }
         }
         private void menuColor()
         {
@@ -884,12 +888,15 @@ namespace ClassLibrary.Facade.Controls
             FontDialog FD = new FontDialog();
             FD.ShowEffects = true;
             FD.ShowColor = true;
+            // The dialog starts from the selection's colour, so choosing only a font keeps it.
+            FD.Color = this.selectedRichTextBox.SelectionColor;
             if (FD.ShowDialog() == DialogResult.OK)
             {
                 this.selectedRichTextBox.SelectionFont = FD.Font;
+                this.selectedRichTextBox.SelectionColor = FD.Color;
             }
-            // Reset only clears the dialog settings; the chosen font has already been applied to
-            // the selection.
+            // Reset only clears the dialog settings; the chosen font and colour have already been
+            // applied to the selection.
             FD.Reset();
         }
         private void navegatoToHome()
@@ -917,6 +924,7 @@ namespace ClassLibrary.Facade.Controls
 			try
 			{
 				int TabSelect = this.tabControl1.SelectedIndex;
+				this.findstart = 0;
 				// The toolbar is shown first and then hidden again by navegatoToHome when the web
 				// tab is selected.
 				this.panelBotonesTexto.Visible = true;//show the text buttons, for the code
@@ -934,6 +942,8 @@ namespace ClassLibrary.Facade.Controls
                 {
                     this.navegatoToHome();//navegamos a la pagina de inicio.
                 }
+				// Removed first so each box holds the handler once, however often its tab is chosen.
+				this.selectedRichTextBox.SelectionChanged -= new EventHandler(this.selectedRichTextBox_SelectionChanged);
 				this.selectedRichTextBox.SelectionChanged += new EventHandler(this.selectedRichTextBox_SelectionChanged);
 				this.selectedRichTextBox.DetectUrls = true;
 				this.selectedRichTextBox.WordWrap = false;

@@ -363,13 +363,16 @@ namespace ClassLibrary.Facade.Controls
 			// The sender is cast directly, so this handler may only be attached to Label controls.
 			// Hovering makes the text bold, and MouseLeave sets it back to regular.
 			Label tmp=(Label)sender;
-			tmp.Font=new Font("Microsoft Sans Serif",8.25f,FontStyle.Bold,GraphicsUnit.Point,((byte)(0)));
+			tmp.Font=boldFont;
 		}
 		private void label_MouseLeave(object sender, System.EventArgs e)
 		{
 			Label tmp=(Label)sender;
-			tmp.Font=new Font("Microsoft Sans Serif",8.25f);
+			tmp.Font=regularFont;
 		}
+		// Both fonts are made once and shared by every tool label.
+		private Font boldFont=new Font("Microsoft Sans Serif",8.25f,FontStyle.Bold,GraphicsUnit.Point,((byte)(0)));
+		private Font regularFont=new Font("Microsoft Sans Serif",8.25f);
 
 		private void labelTool_Click(object sender, System.EventArgs e)
 		{
