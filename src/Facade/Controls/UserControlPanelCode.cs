@@ -777,9 +777,9 @@ namespace ClassLibrary.Facade.Controls
                     int n = sLine.IndexOf(Remove, 0, sLine.Length);
                     if (n >= 0)
                     {
-                        // The 4 is the length of "\tab", so for "a\tab b" this yields "a b", and
-                        // the space after the control word stays.
-                        sFileTemp = sLine.Substring(0, n) + sLine.Substring(n + 4, sLine.Length - 4 - n);
+                        // For "a\tab b" this yields "a b", and the space after the control word
+                        // stays.
+                        sFileTemp = sLine.Substring(0, n) + sLine.Substring(n + Remove.Length, sLine.Length - Remove.Length - n);
                         changed = true;
                     }
                     // Each piece gets its line break back, so a control word at the end of a line
@@ -865,14 +865,14 @@ namespace ClassLibrary.Facade.Controls
             //genero un fichero temporal y lo mando imprimir
             try
             {
-                string forbid = "\"";
+                string quote = "\"";
                 // The old print file is removed first so SaveFile writes a fresh copy of the
                 // current box.
                 filesTools.DeleteFile(ClassContants.APP_PRINT_FILE);
                 this.selectedRichTextBox.SaveFile(ClassContants.APP_PRINT_FILE);
                 // The path is quoted so WordPad receives it as one argument even if it contains
                 // spaces.
-                System.Diagnostics.Process.Start("wordpad.exe", forbid + ClassContants.APP_PRINT_FILE + forbid);
+                System.Diagnostics.Process.Start("wordpad.exe", quote + ClassContants.APP_PRINT_FILE + quote);
             }
             catch (Exception ex) { MessageBox.Show(ex.Message.ToString()); }
         }
@@ -950,7 +950,7 @@ namespace ClassLibrary.Facade.Controls
 			}
 			catch (Exception ex) { MessageBox.Show(ex.Message.ToString()); }
         }
-        private void textBox1_Enter(object sender, System.EventArgs e)
+        private void textBoxFind_Enter(object sender, System.EventArgs e)
         {
             try
             { if (this.textBoxFind.Text.Equals("Text To Find")) { this.textBoxFind.Text = ""; } }
@@ -966,23 +966,23 @@ namespace ClassLibrary.Facade.Controls
         {
 			// The tooltip is created on load, after the labels exist; every tip below shares these
 			// delays.
-			ToolTip null0 = new ToolTip();
-			null0.AutoPopDelay = 5000;
-			null0.InitialDelay = 500;
-			null0.ReshowDelay = 500;
-			null0.ShowAlways = true;
-			null0.SetToolTip(this.labelFind, "Find in this code");
-			null0.SetToolTip(this.labelUndo, "Undo");
-			null0.SetToolTip(this.labelBullet, "Remove TAB");
-			null0.SetToolTip(this.labelSelectAll, "Select All");		
-			null0.SetToolTip(this.labelIn, "Zoom IN");
-			null0.SetToolTip(this.labelOut, "Zoom OUT");
-			null0.SetToolTip(this.labelCopy, "Copy");
-			null0.SetToolTip(this.labelCut, "Cut");
-			null0.SetToolTip(this.labelPaste, "Paste");
-			null0.SetToolTip(this.labelColor, "Change Color");
-			null0.SetToolTip(this.labelFont, "Change Font");
-			null0.SetToolTip(this.richTextBoxShowCode, "Paste your code here from Visual Studio");
+			ToolTip toolTip = new ToolTip();
+			toolTip.AutoPopDelay = 5000;
+			toolTip.InitialDelay = 500;
+			toolTip.ReshowDelay = 500;
+			toolTip.ShowAlways = true;
+			toolTip.SetToolTip(this.labelFind, "Find in this code");
+			toolTip.SetToolTip(this.labelUndo, "Undo");
+			toolTip.SetToolTip(this.labelBullet, "Remove TAB");
+			toolTip.SetToolTip(this.labelSelectAll, "Select All");		
+			toolTip.SetToolTip(this.labelIn, "Zoom IN");
+			toolTip.SetToolTip(this.labelOut, "Zoom OUT");
+			toolTip.SetToolTip(this.labelCopy, "Copy");
+			toolTip.SetToolTip(this.labelCut, "Cut");
+			toolTip.SetToolTip(this.labelPaste, "Paste");
+			toolTip.SetToolTip(this.labelColor, "Change Color");
+			toolTip.SetToolTip(this.labelFont, "Change Font");
+			toolTip.SetToolTip(this.richTextBoxShowCode, "Paste your code here from Visual Studio");
         }
 		private void selectedRichTextBox_SelectionChanged(object sender, EventArgs e)
 		{
