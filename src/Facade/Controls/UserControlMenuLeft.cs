@@ -487,7 +487,7 @@ namespace ClassLibrary.Facade.Controls
 			TreeNodeCollection nodes = treeViewExplorer.Nodes;
 			foreach (TreeNode n in nodes)
 			{
-				PrintRecursive(n,tagID,treeViewExplorer);
+				SelectNodeRecursive(n,tagID,treeViewExplorer);
 			}
 		}
 
@@ -495,7 +495,7 @@ namespace ClassLibrary.Facade.Controls
 		/// A match returns only from its own branch. Sibling branches are still searched, so with
 		/// duplicate tags the last match found ends up selected.
 		/// </summary>
-		private void PrintRecursive(TreeNode treeNode, string nodeID, TreeView myT)
+		private void SelectNodeRecursive(TreeNode treeNode, string nodeID, TreeView myT)
 		{
 			if (treeNode.Tag != null) 
 			{
@@ -508,7 +508,7 @@ namespace ClassLibrary.Facade.Controls
 			}
 			foreach (TreeNode n in treeNode.Nodes)
 			{
-				PrintRecursive(n,nodeID,myT);
+				SelectNodeRecursive(n,nodeID,myT);
 			}
 		}
 
