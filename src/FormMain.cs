@@ -146,7 +146,7 @@ namespace ClassLibrary
             this.userControlAllPanel1.Size = new System.Drawing.Size(832, 449);
             this.userControlAllPanel1.TabIndex = 6;
             this.userControlAllPanel1.User_Event_TreeClickButtom += new ClassLibrary.Facade.Controls.ClickTreeEventHandler(this.userControlAllPanel1_User_Event_TreeClickButtom);
-            this.userControlAllPanel1.User_Event_TextChange += new ClassLibrary.Facade.Controls.TextChangeEventHandler(this.userControlAllPanel2_User_Event_TextChange);
+            this.userControlAllPanel1.User_Event_TextChange += new ClassLibrary.Facade.Controls.TextChangeEventHandler(this.userControlAllPanel1_User_Event_TextChange);
             this.userControlAllPanel1.User_Event_TreeClickBeforeButtom += new ClassLibrary.Facade.Controls.ClickTreeBeforeEventHandler(this.userControlAllPanel1_User_Event_TreeClickBeforeButtom);
             this.userControlAllPanel1.User_Event_FindClickButtom += new ClassLibrary.Facade.Controls.ClickFindBottomEventHandler(this.userControlAllPanel1_User_Event_FindClickButtom);
             this.userControlAllPanel1.User_Event_ListViewFindClick += new ClassLibrary.Facade.Controls.ClickListViewEventHandler(this.userControlAllPanel1_User_Event_ListViewFindClick);
@@ -233,8 +233,7 @@ namespace ClassLibrary
 			// Reached only when this call opened the database.
 			try
 			{
-				TreeNode TreeRoot=null;
-				TreeRoot=myDataBaseProcess.USER_GetTree();
+				TreeNode TreeRoot=myDataBaseProcess.USER_GetTree();
 				userControlAllPanel1.User_LoadTreeViewData(TreeRoot);
 				// The status bar text depends on the provider saved in the registry. Any value
 				// other than "SQL" is shown as an MDB file.
@@ -347,7 +346,7 @@ namespace ClassLibrary
 			{
 				// The tree node text comes from the dialog's item, while the icon and the editors
 				// use myItemFile before it is reassigned on the next lines.
-				mySelectedNode.Text=frmitem.User_ItemFile.User_name.ToString();
+				mySelectedNode.Text=frmitem.User_ItemFile.User_name;
 				mySelectedNode.ImageIndex=myItemFile.User_icon;
 				mySelectedNode.SelectedImageIndex=myItemFile.User_icon;
 				userControlAllPanel1.User_SetData(myItemFile);
@@ -364,10 +363,10 @@ namespace ClassLibrary
 				// The new entry's parent id is taken from the current item, which is the item
 				// loaded for the selected node.
 				frmitem.User_ItemFile.User_idpather=myItemFile.User_id;
-				string User_path=selectedNode.FullPath.ToString();
+				string User_path=selectedNode.FullPath;
 				// The stored path is the tree's full path plus the new name, joined with a
 				// backslash.
-				User_path=User_path+@"\"+frmitem.User_ItemFile.User_name.ToString();
+				User_path=User_path+@"\"+frmitem.User_ItemFile.User_name;
 				frmitem.User_ItemFile.User_path=User_path;
 				frmitem.User_ItemFile.User_idpather=myItemFile.User_id;
 				string tmpguid=myDataBaseProcess.USER_NewItemFile(frmitem.User_ItemFile);
@@ -394,7 +393,7 @@ namespace ClassLibrary
 		}		
 		private void RemoveItem()
 		{
-			string W_message = mySelectedNode.Text.ToString();
+			string W_message = mySelectedNode.Text;
 			// Deletes only after OK. The database row goes first, then the tree node.
 			DialogResult dialgresult = MessageBox.Show(W_message+" Will be deleted permanently, Are you sure ?","", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 			if(dialgresult==DialogResult.OK)
@@ -463,7 +462,7 @@ namespace ClassLibrary
                 return;
             }
         }
-		private void userControlAllPanel2_User_Event_TextChange(object sender, System.EventArgs e)
+		private void userControlAllPanel1_User_Event_TextChange(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -490,7 +489,7 @@ namespace ClassLibrary
 				{
 					// mySelectedNode still points at the entry being left, because the
 					// after-select handler has not run yet.
-					W_MesageToUser=mySelectedNode.Text.ToString();
+					W_MesageToUser=mySelectedNode.Text;
 					dialgresult = MessageBox.Show("Save Changes to the following item: "+W_MesageToUser+" ?","",MessageBoxButtons.YesNoCancel,MessageBoxIcon.Question);
 					if(dialgresult==DialogResult.Yes)
 					{

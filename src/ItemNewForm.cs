@@ -938,7 +938,7 @@ namespace ClassLibrary
 			// Cleared before the fields are written, so a caller that sees User_ifcancel false can
 			// rely on User_ItemFile being filled.
 			_ifcancel=false;
-			_ItemFile.User_name = textBoxName.Text.ToString();
+			_ItemFile.User_name = textBoxName.Text;
 			_ItemFile.User_Author=textBoxAu.Text;
 			_ItemFile.User_AuthorEmail=textBoxAumail.Text;
 			_ItemFile.User_AuthorCopyright=textBoxCopyright.Text;
@@ -946,7 +946,7 @@ namespace ClassLibrary
 			_ItemFile.User_iscode =System.Convert.ToBoolean(checkBox1.CheckState);
 			// Notes are stored as RTF markup, not plain text, and are loaded back through the Rtf
 			// property.
-			_ItemFile.User_notes=richTextBox1.Rtf.ToString();
+			_ItemFile.User_notes=richTextBox1.Rtf;
 			_ItemFile.User_icon=0;
 			// The tag holds the index of the clicked small icon as a string ("0".."28"). It starts
 			// as "1" from the designer, so an item saved without a click gets icon 1.
@@ -999,15 +999,15 @@ namespace ClassLibrary
 			this.pictureBoxIcon26.Image=imageListTreeView.Images[26];
 			this.pictureBoxIcon27.Image=imageListTreeView.Images[27];
 			this.pictureBoxIcon28.Image=imageListTreeView.Images[28];
-			string a="";
-			string b=""	;
-			string c="";
-			DBSettings dbtest = new DBSettings();
+			string author="";
+			string authorEmail="";
+			string authorCopyright="";
+			DBSettings dbSettings = new DBSettings();
 			// Each setting falls back to an empty string when unset, and the values are used only
 			// for new items.
-			a = dbtest.getSetting(setting_keys.OPTIONS_USERNAME.ToString(),"");
-			b = dbtest.getSetting(setting_keys.OPTIONS_USERMAIL.ToString(),"");
-			c = dbtest.getSetting(setting_keys.OPTIONS_USERRIGHT.ToString(),"");
+			author = dbSettings.getSetting(setting_keys.OPTIONS_USERNAME.ToString(),"");
+			authorEmail = dbSettings.getSetting(setting_keys.OPTIONS_USERMAIL.ToString(),"");
+			authorCopyright = dbSettings.getSetting(setting_keys.OPTIONS_USERRIGHT.ToString(),"");
  		
 			// The code box starts checked, so a new item defaults to code with the first type
 			// selected.
@@ -1059,11 +1059,11 @@ namespace ClassLibrary
 			
 				string text="{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1033{\\fonttbl{\\f0\\fnil\\fcharset0 Tahoma;}{\\f1\\fswiss\\fprq2\\fcharset0 Microsoft Sans Serif;}{\\f2\\fnil\\fcharset0 Microsoft Sans Serif;}}{\\colortbl ;\\red0\\green0\\blue160;}\\viewkind4\\uc1\\pard\\cf1\\b\\f0\\fs29 NewItem\\par\\par\\cf0\\lang2057\\b0\\f1\\fs17 Description\\par\\lang1033\\f2\\par}";
 
-				richTextBox1.Rtf = text.ToString();
+				richTextBox1.Rtf = text;
 
-				textBoxAu.Text=a;
-				textBoxAumail.Text =b;
-				textBoxCopyright.Text = c ;
+				textBoxAu.Text=author;
+				textBoxAumail.Text =authorEmail;
+				textBoxCopyright.Text = authorCopyright ;
 				
 			}
 			
