@@ -77,7 +77,7 @@ namespace ClassLibrary
 
         public DataSet SaveDataset(DataSet ds)
 		{
-			dest.Update(ds,ds.Tables[0].TableName.ToString());
+			dest.Update(ds,ds.Tables[0].TableName);
 			ds.AcceptChanges();
 			ds= new DataSet();
 			dest.Fill(ds,this.sDataBase);
@@ -87,7 +87,6 @@ namespace ClassLibrary
 		{
 			try
 			{
-				string  loThis;			
 				string unpass;
 				string thismdb;
 

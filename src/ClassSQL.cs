@@ -24,7 +24,7 @@ namespace ClassLibrary
 			
 			try
 			{
-				dest.Update(ds,ds.Tables[0].TableName.ToString());
+				dest.Update(ds,ds.Tables[0].TableName);
 				ds.AcceptChanges();
 				ds= new DataSet();
 				dest.Fill(ds);

@@ -812,8 +812,7 @@ namespace ClassLibrary
                    
                     string guid = myDR[TableFieldsEnum.GuidToS.ToString()].ToString();
 
-                    ItemFile myItemFile = new ItemFile();
-                    myItemFile = this.USER_GetItemFile(guid);
+                    ItemFile myItemFile = this.USER_GetItemFile(guid);
 
                     if (myItemFile != null)
                     {

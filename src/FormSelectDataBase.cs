@@ -430,7 +430,7 @@ namespace ClassLibrary
 						// Call the ShowDialog method to show the dialog box.
 						if (openFile1.ShowDialog() == DialogResult.OK)
 						{
-								textBoxFilename.Text = openFile1.FileName.ToString();
+								textBoxFilename.Text = openFile1.FileName;
 						}
 						// Reset clears the dialog's settings once FileName has already been
 						// copied, and the dialog is then disposed.

@@ -54,8 +54,7 @@ namespace ClassLibrary.Database
                     string FileDate = ds.Tables[0].Rows[i][TableFieldsEnum.DateLastModified.ToString()].ToString();
                     string FileGuid = ds.Tables[0].Rows[i][TableFieldsEnum.GuidToS.ToString()].ToString();
                     curid = Convert.ToInt32(ds.Tables[0].Rows[i][TableFieldsEnum.ID.ToString()].ToString());
-                    ItemFile myitem = new ItemFile();
-                    myitem = mydbp.USER_GetItemFile(FileGuid);
+                    ItemFile myitem = mydbp.USER_GetItemFile(FileGuid);
                     if (myitem != null)
                     {
                         DateTime DSdate = DateTime.Parse(FileDate).Date;
@@ -148,7 +147,7 @@ namespace ClassLibrary.Database
                 nRow["UserData"] = type + ":"+ ClassLibrary.Objects.ClassGetPcData.getPcData();
                 nRow["LocalDate"] = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
                 ds.Tables[0].Rows.Add(nRow);
-                dest.Update(ds,ds.Tables[0].TableName.ToString());
+                dest.Update(ds,ds.Tables[0].TableName);
                 ds.AcceptChanges();
             }
             catch (Exception ge) { throw (ge); }
@@ -209,7 +208,7 @@ namespace ClassLibrary.Database
                 nRow[TableFieldsEnum.CodeOther.ToString()] = myItemFile.User_CodeOther;
                 nRow[TableFieldsEnum.CodeVB.ToString()] = myItemFile.User_CodeVB;
                 ds.Tables[0].Rows.Add(nRow);
-                dest.Update(ds, ds.Tables[0].TableName.ToString());
+                dest.Update(ds, ds.Tables[0].TableName);
                 ds.AcceptChanges();
             }
             catch (Exception ge) { throw (ge); }
