@@ -801,13 +801,13 @@ namespace ClassLibrary
                     ds.Tables[0].Select(TableFieldsEnum.Activo.ToString() + " = 1");
 
                 int count = dr.Length;
-                int tag = 0;
+                int exported = 0;
 
                 foreach (DataRow myDR in dr)
                 {
 
                     // Shows the total first and the exported count second.
-                    status.Text = string.Format("Row {0} / {1} ", count, tag);
+                    status.Text = string.Format("Row {0} / {1} ", count, exported);
                     status.Refresh();
                    
                     string guid = myDR[TableFieldsEnum.GuidToS.ToString()].ToString();
@@ -817,7 +817,7 @@ namespace ClassLibrary
                     if (myItemFile != null)
                     {
                         this.USER_SaveSharedStatusPhater(guid);
-                        tag ++;
+                        exported ++;
                         myItems.Add(myItemFile);
                     }
                 }

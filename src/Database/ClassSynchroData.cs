@@ -45,11 +45,11 @@ namespace ClassLibrary.Database
                 ArrayList myitems = new ArrayList();
                 DataBaseProcess mydbp = new DataBaseProcess();
                 int TotalRowsServer = ds.Tables[0].Rows.Count;
-                int t = 0;
+                int updated = 0;
                 for (int i = 0; i <= TotalRowsServer - 1; i++)
                 {
 
-                    status.Text = string.Format("Row {0} / {1}  Update( {2} )", i + 1, TotalRowsServer, t);
+                    status.Text = string.Format("Row {0} / {1}  Update( {2} )", i + 1, TotalRowsServer, updated);
                     status.Refresh();
                     string FileDate = ds.Tables[0].Rows[i][TableFieldsEnum.DateLastModified.ToString()].ToString();
                     string FileGuid = ds.Tables[0].Rows[i][TableFieldsEnum.GuidToS.ToString()].ToString();
@@ -62,7 +62,7 @@ namespace ClassLibrary.Database
                         if (MyDate < DSdate)
                         {
                             myitem = GetItemFile(FileGuid);
-                            t++;
+                            updated++;
                             myitems.Add(myitem);
                         }
                     }
@@ -70,7 +70,7 @@ namespace ClassLibrary.Database
                     {
                         //Not Found
                         myitem = GetItemFile(FileGuid);
-                        t++;
+                        updated++;
                         myitems.Add(myitem);
                     }
                 }

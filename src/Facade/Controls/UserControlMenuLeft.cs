@@ -396,8 +396,8 @@ namespace ClassLibrary.Facade.Controls
 		/// </summary>
 		private void treeViewExplorer_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
 		{
-			DialogResult ss = MessageBox.Show("Are you sure to move this item ?", "",MessageBoxButtons.YesNo, MessageBoxIcon.Question );
-			if (ss == DialogResult.Yes)
+			DialogResult answer = MessageBox.Show("Are you sure to move this item ?", "",MessageBoxButtons.YesNo, MessageBoxIcon.Question );
+			if (answer == DialogResult.Yes)
 			{
 				string sourceid = (string)nodedrap.Tag;
 				string targetid = (string)treeViewExplorer.SelectedNode.Tag;
